@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class wah : MonoBehaviour {
+
+	public Animator anim;
+	public float timee;
+	void Start () {
+		anim=GetComponent<Animator>();
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// While the shared flag is set, the trigger fires every frame until more than six seconds
+		// have built up, and then the flag is cleared.
+		if (locksop.istrue == true) {
+
+			timee+=Time.deltaTime;
+				
+			anim.SetTrigger ("ok");
+			if(timee> 6)
+			{
+				locksop.istrue = false;
+			}
+
+
+
+				}
+	
+	}
+}
