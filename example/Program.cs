@@ -79,8 +79,9 @@ public static class Program
 		var cheer = Object.FindObjectOfType<wah> ();
 		Enter (bus, Object.FindObjectOfType<locksop> ().gameObject);
 		Console.WriteLine ($"lock opener: flag {locksop.istrue}, cheer trigger ok set {cheer.anim.GetBool ("ok")}");
+		var cheered = Time.time;
 		Run (6.1f);
-		Console.WriteLine ($"lock opener: flag {locksop.istrue} after {cheer.timee:F2} s of cheering");
+		Console.WriteLine ($"lock opener: flag {locksop.istrue} after {Time.time - cheered:F2} s of cheering, timer back to {cheer.timee:F2}");
 
 		Enter (bus, spot);
 		var explosion = GameObject.FindGameObjectWithTag ("explosion");

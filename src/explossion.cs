@@ -10,11 +10,11 @@ public class explossion : MonoBehaviour {
 
 	void Update () {
 	
-		// Runs every frame while the flag stays true, so a new explosion is spawned on each of
-		// those frames.
+		// The flag stays true, so once the explosion is spawned this script stops updating.
 		if (finish.istrue) {
 			Destroy (truck);
 			Instantiate (explossion2, transform.position, transform.rotation);
+			enabled = false;
 		}
 	}
 }

@@ -12,7 +12,7 @@ public class wah : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// While the shared flag is set, the trigger fires every frame until more than six seconds
-		// have built up, and then the flag is cleared.
+		// have built up, and then the flag and the timer are cleared.
 		if (locksop.istrue == true) {
 
 			timee+=Time.deltaTime;
@@ -21,6 +21,7 @@ public class wah : MonoBehaviour {
 			if(timee> 6)
 			{
 				locksop.istrue = false;
+				timee = 0;
 			}
 
 

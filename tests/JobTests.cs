@@ -134,7 +134,11 @@ public class JobTests
 		Enter (GameObject.FindGameObjectWithTag ("park"), Bus);
 		Assert.True (finish.istrue);
 		Assert.Null (GameObject.FindGameObjectWithTag ("truck"));
-		Assert.Equal (blast.transform.position, GameObject.FindGameObjectWithTag ("explosion").transform.position);
+		var explosion = GameObject.FindGameObjectWithTag ("explosion");
+		Assert.Equal (blast.transform.position, explosion.transform.position);
+		explosion.tag = "seen";
+		Run (0.5f);
+		Assert.Null (GameObject.FindGameObjectWithTag ("explosion"));
 	}
 
 	[Fact]
