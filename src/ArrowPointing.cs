@@ -4,8 +4,7 @@ using UnityEngine.UI;
 public class ArrowPointing : MonoBehaviour {
 
 
-	private GameObject target;
-	private Transform plyr;
+	private Transform target;
 
 
 	void Start () {
@@ -18,9 +17,9 @@ public class ArrowPointing : MonoBehaviour {
 	/// exists, .transform on null throws.
 	/// </summary>
 	void Update () {
-		plyr= GameObject.FindGameObjectWithTag("park").transform; 
+		target= GameObject.FindGameObjectWithTag("park").transform; 
 
-		transform.LookAt(plyr);
+		transform.LookAt(target);
 
 	}
 }
