@@ -409,9 +409,9 @@ public class paintselection : MonoBehaviour
     /// is visible. Matching is exact: "01", " 1" or "7" leave everything as it was. Trigger state
     /// is not checked, so a choice applies even when no car is inside.
     /// </summary>
-    public void buttons(string pintbtns)
+    public void buttons(string choice)
     {
-        if (pintbtns == "1")
+        if (choice == "1")
         {
 			
             // Choice "1" maps to index 0, and each later branch moves the active index up by one.
@@ -438,7 +438,7 @@ public class paintselection : MonoBehaviour
 			allLogos[(5)].SetActive(false);
 
         }
-        if (pintbtns == "2")
+        if (choice == "2")
         {
 			
 
@@ -464,7 +464,7 @@ public class paintselection : MonoBehaviour
 			allLogos[(5)].SetActive(false);
 
         }
-        if (pintbtns == "3")
+        if (choice == "3")
         {
 			
 
@@ -490,7 +490,7 @@ public class paintselection : MonoBehaviour
 			allLogos[(5)].SetActive(false);
 
         }
-        if (pintbtns == "4")
+        if (choice == "4")
         {
 			
 
@@ -516,7 +516,7 @@ public class paintselection : MonoBehaviour
 			allLogos[(5)].SetActive(false);
 
         }
-        if (pintbtns == "5")
+        if (choice == "5")
         {
 			
 
@@ -542,7 +542,7 @@ public class paintselection : MonoBehaviour
 			allLogos[(5)].SetActive(false);
         }
 		// Index 5 is the highest entry any of the three arrays must hold.
-		if (pintbtns == "6")
+		if (choice == "6")
 		{
 			
 
